@@ -14,8 +14,7 @@ namespace TorneLio
             string result = "";
             for (int i = 0; i < size; i++)
             {
-                // Next(26) yields 0 through 25, matching the 26 characters in chars.
-                int index = random.Next(26);
+                int index = random.Next(chars.Length);
                 result += chars[index];
             }
             return result;
